@@ -674,9 +674,9 @@ namespace Pritevio
                 crawl1X = crawl1X - 15;
                 pictureBox1.Invalidate();
             }
-            // The barrier stops the mine only if the mine comes within 10 pixels of it. Clearing
-            // xpressed lets the player put up a new barrier.
-            if ((Math.Abs(Xdef-crawl1X) <= 10) && !defencedestroyed) {
+            // The barrier stops the mine only if it is up and the mine comes within 10 pixels of
+            // it. Clearing xpressed lets the player put up a new barrier.
+            if (xpressed && (Math.Abs(Xdef-crawl1X) <= 10) && !defencedestroyed) {
                 defencedestroyed = true;
                 defenceset = false;
                 xpressed = false;
