@@ -258,8 +258,9 @@ namespace Pritevio
             // button3 is clicked from code so the first paratrooper drops as soon as the game
             // starts, without the player having to press the button.
             button3.PerformClick();
-            // Paint has already been hooked in Form1_Load, so each new game adds another
-            // subscription and the scene gets drawn once more per repaint.
+            // Paint has already been hooked in Form1_Load, so the earlier subscription is
+            // removed first and the scene is drawn once per repaint.
+            pictureBox1.Paint -= new PaintEventHandler(pictureBox1_Paint);
             pictureBox1.Paint += new PaintEventHandler(pictureBox1_Paint);
             pictureBox1.Invalidate();
         }
@@ -655,6 +656,7 @@ namespace Pritevio
               Rectangle rect2 = new Rectangle(desant1X, desant1Y-30, 40, 40);
               g.DrawImage(usaflag, rect2);
               g.FillPie(b3, desant1X, desant1Y - 50, 40, 40, 180, 182);
+              g.Dispose(); p3.Dispose(); p4.Dispose(); b3.Dispose(); b4.Dispose();
             
         }
 
@@ -691,6 +693,7 @@ namespace Pritevio
                 CannonExploded = true;
                 gamestop = true;
                 score = 0;
+                cannonexploderadius = 0;
                 cannonexplode.Enabled = true;
                 CrawlTimer.Enabled = false;
                 desanttimer1.Enabled = false;
@@ -711,6 +714,7 @@ namespace Pritevio
             Graphics g = pictureBox1.CreateGraphics();
          
             g.FillEllipse(Brushes.Red, crawl1X - 200, crawl1Y - 200, 400, 400);
+            g.Dispose();
             wait_timer.Enabled = false;
         }
 
