@@ -76,7 +76,7 @@ namespace Pritevio
             // 
             // Shoottimer
             // 
-            this.Shoottimer.Tick += new System.EventHandler(this.timer1_Tick);
+            this.Shoottimer.Tick += new System.EventHandler(this.Shoottimer_Tick);
             // 
             // Shoottimer1
             // 

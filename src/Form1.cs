@@ -309,7 +309,7 @@ namespace Pritevio
 
         }
 
-        private void timer1_Tick(object sender, EventArgs e)
+        private void Shoottimer_Tick(object sender, EventArgs e)
         {
             bullet_start+=50;
             bullet_end+=50;

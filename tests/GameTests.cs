@@ -25,7 +25,7 @@ namespace Pritevio.Tests
             game.Set("bullet_start", 250);
             game.Set("bullet_end", 200);
             game.Turn("Shoottimer", true);
-            game.Call("timer1_Tick");
+            game.Call("Shoottimer_Tick");
         }
 
         [Fact]
@@ -128,7 +128,7 @@ namespace Pritevio.Tests
                 game.Set("bullet_start", 150);
                 game.Set("bullet_end", 100);
                 for (int tick = 0; tick < 20 && game.On("Shoottimer"); tick++)
-                    game.Call("timer1_Tick");
+                    game.Call("Shoottimer_Tick");
 
                 Assert.False(game.On("Shoottimer"));
                 Assert.True(game.On("Explodetimer"));
