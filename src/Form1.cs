@@ -43,9 +43,9 @@ namespace Pritevio
         int exploderadius2 = 0;
         int cannonexploderadius = 0;
         double ang = 175;
-        double angel = Math.PI;
-        double angel1 = Math.PI;
-        double angel2 = Math.PI;
+        double angle = Math.PI;
+        double angle1 = Math.PI;
+        double angle2 = Math.PI;
 
         System.Media.SoundPlayer Move;
         System.Media.SoundPlayer Lift;
@@ -317,10 +317,10 @@ namespace Pritevio
             // The angle is measured from the downward Y axis, so Sin gives the horizontal offset
             // and Cos the vertical one. At 175 degrees, for example, the tip sits about 9 pixels
             // right of the base and 100 pixels above it.
-            X2 = (int)(bullet_start * Math.Sin(angel1)) + X11;
-            Y2 = (int)(bullet_start * Math.Cos(angel1)) + Y11;
-            X3 = (int)(bullet_end * Math.Sin(angel1)) + X11;
-            Y3 = (int)(bullet_end * Math.Cos(angel1)) + Y11;
+            X2 = (int)(bullet_start * Math.Sin(angle1)) + X11;
+            Y2 = (int)(bullet_start * Math.Cos(angle1)) + Y11;
+            X3 = (int)(bullet_end * Math.Sin(angle1)) + X11;
+            Y3 = (int)(bullet_end * Math.Cos(angle1)) + Y11;
 
             //Расчет столкновений
             if (X2 >= 920)
@@ -497,10 +497,10 @@ namespace Pritevio
             bullet_start2 += 50;
             bullet_end2 += 50;
 
-            X5 = (int)(bullet_start2 * Math.Sin(angel2)) + X21;
-            Y5 = (int)(bullet_start2 * Math.Cos(angel2)) + Y21;
-            X6 = (int)(bullet_end2 * Math.Sin(angel2)) + X21;
-            Y6 = (int)(bullet_end2 * Math.Cos(angel2)) + Y21;
+            X5 = (int)(bullet_start2 * Math.Sin(angle2)) + X21;
+            Y5 = (int)(bullet_start2 * Math.Cos(angle2)) + Y21;
+            X6 = (int)(bullet_end2 * Math.Sin(angle2)) + X21;
+            Y6 = (int)(bullet_end2 * Math.Cos(angle2)) + Y21;
 
             //Расчет столкновений
 
@@ -762,9 +762,9 @@ namespace Pritevio
                 {
                     ang -= 5;
                     Lift.Play();
-                    angel = ang * Math.PI / 180;
-                    X = (int)(100 * Math.Sin(angel)) + X1;
-                    Y = (int)(100 * Math.Cos(angel)) + Y1;
+                    angle = ang * Math.PI / 180;
+                    X = (int)(100 * Math.Sin(angle)) + X1;
+                    Y = (int)(100 * Math.Cos(angle)) + Y1;
                     pictureBox1.Invalidate();
                 }
             }
@@ -775,9 +775,9 @@ namespace Pritevio
                 {
                     ang += 5;
                     Lift.Play();
-                    angel = ang * Math.PI / 180;
-                    X = (int)(100 * Math.Sin(angel)) + X1;
-                    Y = (int)(100 * Math.Cos(angel)) + Y1;
+                    angle = ang * Math.PI / 180;
+                    X = (int)(100 * Math.Sin(angle)) + X1;
+                    Y = (int)(100 * Math.Cos(angle)) + Y1;
                     pictureBox1.Invalidate();
                 }
             }
@@ -797,13 +797,13 @@ namespace Pritevio
                         // The angle and base point are copied when the shot is fired, so the shell
                         // keeps its course even if the barrel turns or the cannon moves
                         // afterwards.
-                        angel1 = angel;
+                        angle1 = angle;
                         X11 = X1;
                         Y11 = Y1;
-                        X2 = (int)(bullet_start * Math.Sin(angel1)) + X11;
-                        Y2 = (int)(bullet_start * Math.Cos(angel1)) + Y11;
-                        X3 = (int)(bullet_end * Math.Sin(angel1)) + X11;
-                        Y3 = (int)(bullet_end * Math.Cos(angel1)) + Y11;
+                        X2 = (int)(bullet_start * Math.Sin(angle1)) + X11;
+                        Y2 = (int)(bullet_start * Math.Cos(angle1)) + Y11;
+                        X3 = (int)(bullet_end * Math.Sin(angle1)) + X11;
+                        Y3 = (int)(bullet_end * Math.Cos(angle1)) + Y11;
                         Shoottimer.Enabled = true;
                         Shoot.Play();
 
@@ -813,13 +813,13 @@ namespace Pritevio
                         {
                             bullet_start2 = 150;
                             bullet_end2 = 100;
-                            angel2 = angel;
+                            angle2 = angle;
                             X21 = X1;
                             Y21 = Y1;
-                            X5 = (int)(bullet_start2 * Math.Sin(angel2)) + X21;
-                            Y5 = (int)(bullet_start2 * Math.Cos(angel2)) + Y21;
-                            X6 = (int)(bullet_end2 * Math.Sin(angel2)) + X21;
-                            Y6 = (int)(bullet_end2 * Math.Cos(angel2)) + Y21;
+                            X5 = (int)(bullet_start2 * Math.Sin(angle2)) + X21;
+                            Y5 = (int)(bullet_start2 * Math.Cos(angle2)) + Y21;
+                            X6 = (int)(bullet_end2 * Math.Sin(angle2)) + X21;
+                            Y6 = (int)(bullet_end2 * Math.Cos(angle2)) + Y21;
                             Shoottimer1.Enabled = true;
                             Shoot.Play();
                         }

@@ -19,7 +19,7 @@ namespace Pritevio.Tests
         {
             game.Set("desant1X", 380);
             game.Set("desant1Y", 155);
-            game.Set("angel1", Math.PI);
+            game.Set("angle1", Math.PI);
             game.Set("X11", 400);
             game.Set("Y11", 500);
             game.Set("bullet_start", 250);
@@ -152,7 +152,7 @@ namespace Pritevio.Tests
 
                 game.Set("desant1X", 380);
                 game.Set("desant1Y", 155);
-                game.Set("angel2", Math.PI);
+                game.Set("angle2", Math.PI);
                 game.Set("X21", 400);
                 game.Set("Y21", 500);
                 game.Set("bullet_start2", 250);
