@@ -33,7 +33,7 @@ namespace Pritevio
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.Shoottimer = new System.Windows.Forms.Timer(this.components);
             this.Shoottimer1 = new System.Windows.Forms.Timer(this.components);
-            this.Shoottimer2 = new System.Windows.Forms.Timer(this.components);
+            this.Keytimer = new System.Windows.Forms.Timer(this.components);
             this.Explodetimer = new System.Windows.Forms.Timer(this.components);
             this.Explodetimer2 = new System.Windows.Forms.Timer(this.components);
             this.button2 = new System.Windows.Forms.Button();
@@ -82,11 +82,11 @@ namespace Pritevio
             // 
             this.Shoottimer1.Tick += new System.EventHandler(this.Shoottimer1_Tick);
             // 
-            // Shoottimer2
+            // Keytimer
             // 
-            this.Shoottimer2.Enabled = true;
-            this.Shoottimer2.Interval = 50;
-            this.Shoottimer2.Tick += new System.EventHandler(this.Shoottimer2_Tick);
+            this.Keytimer.Enabled = true;
+            this.Keytimer.Interval = 50;
+            this.Keytimer.Tick += new System.EventHandler(this.Keytimer_Tick);
             // 
             // Explodetimer
             // 
@@ -219,7 +219,7 @@ namespace Pritevio
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.Timer Shoottimer;
         private System.Windows.Forms.Timer Shoottimer1;
-        private System.Windows.Forms.Timer Shoottimer2;
+        private System.Windows.Forms.Timer Keytimer;
         private System.Windows.Forms.Timer Explodetimer;
         private System.Windows.Forms.Timer Explodetimer2;
         private System.Windows.Forms.Button button2;

@@ -732,7 +732,7 @@ namespace Pritevio
             }
         }
 
-        private void Shoottimer2_Tick(object sender, EventArgs e)
+        private void Keytimer_Tick(object sender, EventArgs e)
         {
             
 

@@ -41,11 +41,11 @@ namespace Pritevio.Tests
             Dismissing(() => method.Invoke(Form, new object[] { Form, args ?? EventArgs.Empty }));
         }
 
-        // A key held for one tick of Shoottimer2, which reads the key flags.
+        // A key held for one tick of Keytimer, which reads the key flags.
         public void Press(Keys key)
         {
             Call("Form1_KeyDown", new KeyEventArgs(key));
-            Call("Shoottimer2_Tick");
+            Call("Keytimer_Tick");
             Call("Form1_KeyUp", new KeyEventArgs(key));
         }
 
