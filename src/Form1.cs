@@ -856,7 +856,7 @@ namespace Pritevio
             
         }
 
-        private void pictureBox1_MouseHover_1(object sender, EventArgs e)
+        private void pictureBox1_MouseHover(object sender, EventArgs e)
         {
             this.Cursor = Cursors.Cross;
         }
