@@ -645,18 +645,14 @@ namespace Pritevio
             // ДЕСАНТ СПУСТИЛСЯ
               Graphics g = pictureBox1.CreateGraphics();
               pictureBox1.Visible = true;
-              Pen p3 = new Pen(Color.White);
-              Pen p4 = new Pen(Color.Gray);
-              Brush b3 = new SolidBrush(Color.White);
-              Brush b4 = new SolidBrush(Color.Gray);
               Rectangle rect4 = new Rectangle(desant1X, desant1Y - 10, 40, 100);
               g.DrawImage(parausa, rect4);
               Rectangle rect3 = new Rectangle(desant1X+10, desant1Y+70, 20, 50);
               g.DrawImage(usasold, rect3);
               Rectangle rect2 = new Rectangle(desant1X, desant1Y-30, 40, 40);
               g.DrawImage(usaflag, rect2);
-              g.FillPie(b3, desant1X, desant1Y - 50, 40, 40, 180, 182);
-              g.Dispose(); p3.Dispose(); p4.Dispose(); b3.Dispose(); b4.Dispose();
+              g.FillPie(Brushes.White, desant1X, desant1Y - 50, 40, 40, 180, 182);
+              g.Dispose();
             
         }
 
