@@ -334,7 +334,7 @@ namespace Pritevio
 
             // The hit box is measured from the paratrooper's top-left corner to about the middle
             // of the figure: 20 pixels across and 95 down, with a tolerance of 15 by 30. Only the
-            // far end of the shell (X3, Y3) is checked.
+            // end of the shell nearer the cannon (X3, Y3) is checked.
             if ((Math.Abs(X3 - desant1X - 20) <= 15) && (Math.Abs(Y3 - desant1Y - 95) <= 30))
             {
                 desanttimer1.Enabled = false;
