@@ -258,10 +258,7 @@ namespace Pritevio
             // button3 is clicked from code so the first paratrooper drops as soon as the game
             // starts, without the player having to press the button.
             button3.PerformClick();
-            // Paint has already been hooked in Form1_Load, so the earlier subscription is
-            // removed first and the scene is drawn once per repaint.
-            pictureBox1.Paint -= new PaintEventHandler(pictureBox1_Paint);
-            pictureBox1.Paint += new PaintEventHandler(pictureBox1_Paint);
+            // Paint stays hooked once, from Form1_Load, so the scene is drawn once per repaint.
             pictureBox1.Invalidate();
         }
 
